@@ -26,12 +26,31 @@ namespace ElitePropertyManagerDesktopAccess.Tests
 
         public static string SettingsFile => Application.UserAppDataPath + "/AppLocalSettings.xml";
 
-        public static frmMain Start(AppSettings settings = null)
+        public const string SignIn = "https://app.rentalsoft.example/account/login";
+
+        /// <summary>Shows frmMain and waits until the browser has loaded the start page.</summary>
+        public static frmMain Start(AppSettings settings = null, string startPage = SignIn)
         {
             Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = CultureInfo.InvariantCulture;
             frmMain form = new frmMain(settings ?? new AppSettings());
             form.Show();
+            WebBrowser browser = Browser(form);
+            WaitFor(() => browser.ReadyState == WebBrowserReadyState.Complete && browser.Url.AbsoluteUri == startPage);
             return form;
+        }
+
+        public static WebBrowser Browser(frmMain form) => Field<WebBrowser>(form, "webBrowser1");
+
+        /// <summary>Runs action and returns the address of the page that the browser completes next.</summary>
+        public static string Load(frmMain form, Action action)
+        {
+            string loaded = null;
+            WebBrowserDocumentCompletedEventHandler completed = (sender, e) => loaded = loaded ?? e.Url.AbsoluteUri;
+            Browser(form).DocumentCompleted += completed;
+            action();
+            WaitFor(() => loaded != null);
+            Browser(form).DocumentCompleted -= completed;
+            return loaded;
         }
 
         public static T Field<T>(object owner, string name) => (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
