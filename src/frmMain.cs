@@ -16,7 +16,8 @@ namespace ElitePropertyManagerDesktopAccess
     public partial class frmMain : Form
     {
         /// <summary>
-        /// Supplied by the caller at construction and replaced when the language changes.
+        /// Supplied by the caller at construction, replaced by the saved settings when they load, and
+        /// changed when the language changes.
         /// </summary>
         private AppSettings mySetting;
 
@@ -47,11 +48,12 @@ namespace ElitePropertyManagerDesktopAccess
         {
             InitializeComponent();
             this.mySetting = mySetting;
+            LoadSettings();
             webBrowser1.StatusTextChanged += new EventHandler(webBrowser1_StatusTextChanged);
 
             // A saved French choice switches the culture and replaces the start page the designer
             // set to the English sign-in.
-            if (mySetting.ProgramUILanguage == "fr")
+            if (this.mySetting.ProgramUILanguage == "fr")
             {
                 SetUILanguage("fr-CA", "fr");
                 webBrowser1.Url = new Uri(SigninFr, UriKind.Absolute);

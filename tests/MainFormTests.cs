@@ -21,6 +21,18 @@ namespace ElitePropertyManagerDesktopAccess.Tests
         }
 
         [Fact]
+        public void SavedLanguageIsRestoredAtStart()
+        {
+            using (frmMain form = Start("<AppSettings><ProgramUILanguage>fr</ProgramUILanguage></AppSettings>", SignIn + "?lang=fr"))
+                Assert.Equal("Accueil", Item(form, "btnHome").Text);
+
+            frmMain english = null;
+            Assert.Single(Dialogs(() => english = Start("not XML"), "OK"));
+            using (english)
+                Assert.Equal("Home", Item(english, "btnHome").Text);
+        }
+
+        [Fact]
         public void LanguageSwitchRelocalizesAndSaves()
         {
             using (frmMain form = Start())

@@ -28,11 +28,15 @@ namespace ElitePropertyManagerDesktopAccess.Tests
 
         public const string SignIn = "https://app.rentalsoft.example/account/login";
 
-        /// <summary>Shows frmMain and waits until the browser has loaded the start page.</summary>
-        public static frmMain Start(AppSettings settings = null, string startPage = SignIn)
+        /// <summary>Saves the settings file given (none when null), shows frmMain and waits until the browser has loaded the start page.</summary>
+        public static frmMain Start(string savedSettings = null, string startPage = SignIn)
         {
             Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = CultureInfo.InvariantCulture;
-            frmMain form = new frmMain(settings ?? new AppSettings());
+            if (savedSettings == null)
+                File.Delete(SettingsFile);
+            else
+                File.WriteAllText(SettingsFile, savedSettings);
+            frmMain form = new frmMain(new AppSettings());
             form.Show();
             WebBrowser browser = Browser(form);
             WaitFor(() => browser.ReadyState == WebBrowserReadyState.Complete && browser.Url.AbsoluteUri == startPage);
