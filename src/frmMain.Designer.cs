@@ -348,7 +348,7 @@ namespace ElitePropertyManagerDesktopAccess
             // 
             resources.ApplyResources(this.imZoomIn, "imZoomIn");
             this.imZoomIn.Id = 22;
-            this.imZoomIn.ItemShortcut = new DevExpress.XtraBars.BarShortcut((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.OemMinus));
+            this.imZoomIn.ItemShortcut = new DevExpress.XtraBars.BarShortcut((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Oemplus));
             this.imZoomIn.Name = "imZoomIn";
             this.imZoomIn.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.imZoomIn_ItemClick);
             // 
@@ -356,7 +356,7 @@ namespace ElitePropertyManagerDesktopAccess
             // 
             resources.ApplyResources(this.iZoomOut, "iZoomOut");
             this.iZoomOut.Id = 12;
-            this.iZoomOut.ItemShortcut = new DevExpress.XtraBars.BarShortcut((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Oemplus));
+            this.iZoomOut.ItemShortcut = new DevExpress.XtraBars.BarShortcut((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.OemMinus));
             this.iZoomOut.Name = "iZoomOut";
             this.iZoomOut.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.iZoomOut_ItemClick);
             // 

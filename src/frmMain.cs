@@ -147,6 +147,7 @@ namespace ElitePropertyManagerDesktopAccess
             iZoom400.Checked = false;
 
             iZoom50.Checked = true;
+            iZoomMenu.Caption = e.Item.Caption;
             // Zoom is applied as a CSS style on the current document body. A new page loads
             // without it.
             webBrowser1.Document.Body.Style = "zoom:50%;";
@@ -165,6 +166,7 @@ namespace ElitePropertyManagerDesktopAccess
             iZoom400.Checked = false;
 
             iZoom75.Checked = true;
+            iZoomMenu.Caption = e.Item.Caption;
             webBrowser1.Document.Body.Style = "zoom:75%;";
         }
 
@@ -204,6 +206,7 @@ namespace ElitePropertyManagerDesktopAccess
 
             iZoom125.Checked = true;
             iZoomMenu.Caption = e.Item.Caption;
+            webBrowser1.Document.Body.Style = "zoom:125%;";
         }
 
         private void iZoom150_ItemClick(object sender, ItemClickEventArgs e)

@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.XtraBars;
 using Xunit;
 using static ElitePropertyManagerDesktopAccess.Tests.Ui;
 
@@ -62,17 +64,25 @@ namespace ElitePropertyManagerDesktopAccess.Tests
         }
 
         [Fact]
-        public void FixedZoomLevelsZoomThePage()
+        public void ZoomLevelsAndShortcuts()
         {
             using (frmMain form = Start())
             {
-                foreach (int level in new[] { 400, 300, 250, 200, 175, 150, 100 })
+                foreach (int level in new[] { 400, 300, 250, 200, 175, 150, 125, 100, 75, 50 })
                 {
                     Click(form, "iZoom" + level);
                     Assert.Equal("zoom:" + level + "%;", Browser(form).Document.Body.Style);
                     Assert.Equal(level + "%", Item(form, "iZoomMenu").Text);
                     Assert.Equal("iZoom" + level, Assert.Single(((ToolStripDropDownItem)Item(form, "iZoomMenu")).DropDownItems.OfType<ToolStripMenuItem>(), i => i.Checked).Name);
                 }
+
+                List<string> ran = new List<string>();
+                foreach (string name in new[] { "imZoomIn", "iZoomOut" })
+                    Field<BarItem>(form, name).ItemClick += (sender, e) => ran.Add(e.Item.Name);
+                MethodInfo keyDown = typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
+                keyDown.Invoke(form, new object[] { new KeyEventArgs(Keys.Control | Keys.Oemplus) });
+                keyDown.Invoke(form, new object[] { new KeyEventArgs(Keys.Control | Keys.OemMinus) });
+                Assert.Equal(new[] { "imZoomIn", "iZoomOut" }, ran);
             }
         }
 
