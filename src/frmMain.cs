@@ -113,6 +113,7 @@ namespace ElitePropertyManagerDesktopAccess
 
         protected override void OnShown(EventArgs e)
         {
+            base.OnShown(e);
             // Force the form to redraw and repaint itself
             Application.DoEvents();
 
@@ -354,8 +355,8 @@ namespace ElitePropertyManagerDesktopAccess
         private void btnLogout_ItemClick(object sender, ItemClickEventArgs e)
         {
             // Logs out by submitting the page's own form with id "logoutForm" rather than
-            // navigating to a URL. This depends on the current page containing that form.
-            webBrowser1.Document.GetElementById("logoutForm").InvokeMember("submit");
+            // navigating to a URL. On a page without that form it does nothing.
+            webBrowser1.Document.GetElementById("logoutForm")?.InvokeMember("submit");
         }
 
 
@@ -397,6 +398,7 @@ namespace ElitePropertyManagerDesktopAccess
         {
             frmAboutUS frm = new frmAboutUS();
             frm.ShowDialog(this);
+            frm.Dispose();
         }
 
          private void webBrowser1_Navigated(object sender, WebBrowserNavigatedEventArgs e)

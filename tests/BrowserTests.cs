@@ -93,6 +93,9 @@ namespace ElitePropertyManagerDesktopAccess.Tests
             {
                 Load(form, () => Click(form, "btnSignin"));
                 Assert.Equal("https://app.rentalsoft.example/account/LogOff", Load(form, () => Click(form, "btnLogout")));
+                Load(form, () => Click(form, "btnWebSite"));
+                Click(form, "btnLogout");
+                Assert.Equal("http://www.rentalsoft.example/", Browser(form).Url.AbsoluteUri);
             }
         }
     }
